@@ -3,7 +3,6 @@
 using UnityEngine;
 using static UnityEngine.MonoBehaviour;
 
-// The scene's enemy, which receives the damage.
 public class Enemy : MonoBehaviour {
 	public float taken;
 	void Damage(float damage) { taken += damage; }
