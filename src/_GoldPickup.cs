@@ -8,7 +8,7 @@ public class _GoldPickup : MonoBehaviour {
 
 	void OnTriggerEnter(Collider col){
 
-		if(col.gameObject.tag == "Player")
+		if(col.gameObject.tag == "Player" && renderer.enabled)
 		{
 			audio.PlayOneShot(GoldSound);
 			int currency = PlayerPrefs.GetInt("Currency");

@@ -46,7 +46,8 @@ public class JobTests {
 		coin.gameObject.SendMessage("OnTriggerEnter", new GameObject("Orc") { tag = "Enemy" }.AddComponent<Collider>());
 		Assert.Equal(0, PlayerPrefs.GetInt("Currency"));
 		Assert.True(coin.renderer.enabled);
-		coin.gameObject.SendMessage("OnTriggerEnter", new GameObject("Hero") { tag = "Player" }.AddComponent<Collider>());
+		for (int enter = 0; enter < 2; enter++)
+			coin.gameObject.SendMessage("OnTriggerEnter", new GameObject("Hero") { tag = "Player" }.AddComponent<Collider>());
 		Assert.Equal(5, PlayerPrefs.GetInt("Currency"));
 		Assert.False(coin.renderer.enabled);
 		Time.time += 0.5f;
